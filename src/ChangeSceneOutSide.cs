@@ -1,0 +1,10 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+public class ChangeSceneOutSide : MonoBehaviour {
+
+    public void changeScene(string nomeScene)
+    {
+        SceneManager.LoadScene(nomeScene);
+    }
+}

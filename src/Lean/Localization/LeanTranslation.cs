@@ -1,0 +1,12 @@
+using UnityEngine;
+
+namespace Lean.Localization
+{
+    [System.Serializable]
+    public class LeanTranslation
+    {
+        public string Language;
+        public string Text;
+        public Object Object;
+    }
+}
