@@ -59,7 +59,7 @@ public class GameQuizManager : MonoBehaviour
 
     void EndQuiz()
     {
-        
+        SceneManager.LoadScene("End");
     }
 
     void HideQuestion()

@@ -93,7 +93,7 @@ public class PalavrasCruzadas : MonoBehaviour
             if(numLetrasHorizontal%2 == 0)
                 deslocamentoX = deslocamentoX + (tamanho.x/2);
             if(numLetrasVertical%2 == 0)
-                deslocamentoX = deslocamentoX + (tamanho.y/2);
+                deslocamentoY = deslocamentoY + (tamanho.y/2);
 
             for (int i = 0; i < numLetrasHorizontal; i++)
             {
