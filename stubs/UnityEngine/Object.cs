@@ -129,8 +129,8 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         internal bool awoken, started;
         public Transform transform => gameObject.transform;
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
-        public override string name { get => gameObject.name; set => gameObject.name = value; }
+        public string tag => gameObject.tag;
+        public override string name => gameObject.name;
         internal override bool IsDestroyed => destroyed || gameObject.destroyed;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();

@@ -97,7 +97,7 @@ namespace UnityEngine
 
     public struct RaycastHit2D
     {
-        public Collider2D collider { get; set; }
+        public Collider2D collider { get; internal set; }
         public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
     }
 
