@@ -16,7 +16,7 @@ namespace Lean.Localization
         /// <summary>The phrase's translation in the current language, or null.</summary>
         public static LeanTranslation GetTranslation(string phraseName)
         {
-            return Phrases.TryGetValue(phraseName, out var translations) ? translations.Find(t => t.Language == CurrentLanguage) : null;
+            return phraseName != null && Phrases.TryGetValue(phraseName, out var translations) ? translations.Find(t => t.Language == CurrentLanguage) : null;
         }
     }
 
