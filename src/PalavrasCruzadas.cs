@@ -91,9 +91,9 @@ public class PalavrasCruzadas : MonoBehaviour
             float deslocamentoY = (numLetrasVertical/2)*tamanho.y;
 
             if(numLetrasHorizontal%2 == 0)
-                deslocamentoX = deslocamentoX + (tamanho.x/2);
+                deslocamentoX = deslocamentoX - (tamanho.x/2);
             if(numLetrasVertical%2 == 0)
-                deslocamentoY = deslocamentoY + (tamanho.y/2);
+                deslocamentoY = deslocamentoY - (tamanho.y/2);
 
             for (int i = 0; i < numLetrasHorizontal; i++)
             {

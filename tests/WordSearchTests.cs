@@ -66,8 +66,8 @@ public class WordSearchTests : QuizTest
         Begin();
         var letters = search.transform.GetComponentsInChildren<LetraPalavrasCruzadas>();
         Assert.Equal(16, letters.Length);
-        Assert.Equal(new float[] { -250, -150, -50, 50 }, letters.Select(l => l.transform.localPosition.x).Distinct().OrderBy(x => x));
-        Assert.Equal(new float[] { -50, 50, 150, 250 }, letters.Select(l => l.transform.localPosition.y).Distinct().OrderBy(y => y));
+        Assert.Equal(new float[] { -150, -50, 50, 150 }, letters.Select(l => l.transform.localPosition.x).Distinct().OrderBy(x => x));
+        Assert.Equal(new float[] { -150, -50, 50, 150 }, letters.Select(l => l.transform.localPosition.y).Distinct().OrderBy(y => y));
 
         var (first, last) = Find(search, "CAT");
         Drag(first, last);
