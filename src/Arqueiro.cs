@@ -11,6 +11,7 @@ public class Arqueiro : MonoBehaviour
 
     void Start()
     {
+        contador = 0;
         meuAnimator = animacao.GetComponent<Animator>();
         if (!perdeu)
         {

@@ -42,6 +42,7 @@ public class AtirarKunai : MonoBehaviour
 
     public void atirar()
     {
+        if (sliderSpeed == 0) return;
         
         if (mira.value >= 40 && mira.value <= 60)
         {

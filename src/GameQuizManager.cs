@@ -19,6 +19,7 @@ public class GameQuizManager : MonoBehaviour
         else if (instance != this)
         {
             Destroy(gameObject);
+            return;
         }
         DontDestroyOnLoad(gameObject);
         DontDestroyOnLoad(questionBoard);

@@ -27,7 +27,7 @@ public class InterativaCliqueEmOrdem : MonoBehaviour
         if (contagem == ordem && contagem < numItens)
         {
         }
-        else if (contagem == numItens)
+        else if (contagem == ordem && contagem == numItens)
         {
             if (PlayerPrefs.GetInt(this.gameObject.name, 0) < 1) {
                 var customParameters = new Dictionary<string, object>();

@@ -5,6 +5,11 @@ public class InterativaEsferas : MonoBehaviour
 {
     static int contador = 0;
 
+    void Start()
+    {
+        contador = 0;
+    }
+
     public void Contaedeleta()
     {
         contador++;

@@ -7,6 +7,7 @@ public class Kriptosuperman : MonoBehaviour
 
     void Start()
     {
+        contagem = 0;
         Invoke("tempoderrota",6.0f);
         Invoke("morreu",5.5f);
     }
@@ -15,6 +16,7 @@ public class Kriptosuperman : MonoBehaviour
         contagem++;
         if (contagem == 1)
         {
+            CancelInvoke("tempoderrota");
             Invoke("tempovitoria",3.0f);
         }
         else

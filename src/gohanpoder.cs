@@ -16,6 +16,7 @@ public class gohanpoder : MonoBehaviour {
             customData.Add("Object hit", col.gameObject.name);
             customData.Add("Fail number", GameQuizManager.instance.failNumber + 1);
             Analytics.CustomEvent(transform.parent.parent.parent.name + " Fail", customData);
+            CancelInvoke("tempovitoria");
             GameQuizManager.instance.GoFail();
         }
         else

@@ -8,6 +8,7 @@ public class questao40 : MonoBehaviour{
     
     void OnTriggerEnter2D(Collider2D col){
         if(col.GetComponent<PolygonCollider2D>().tag == "naves"){
+            CancelInvoke("tempovitoria");
             GameQuizManager.instance.GoFail();
 
         }

@@ -6,9 +6,9 @@ using Xunit;
 public class ActionPuzzleTests : QuizTest
 {
     /// <summary>A tap button two levels below the puzzle, with its animator.</summary>
-    GameObject TapButton(Type script)
+    GameObject TapButton(Type script, string name = "Puzzle")
     {
-        var question = Question();
+        var question = Question(name);
         var button = Child(Child(question, "Botoes"), "Botao", script);
         script.GetField("animacao").SetValue(button.GetComponent<MonoBehaviour>(), Child(question, "Animacao", typeof(Animator)));
         return button;
@@ -19,15 +19,19 @@ public class ActionPuzzleTests : QuizTest
     [InlineData(typeof(flash), "goFlash", 3f)]
     [InlineData(typeof(gokucell), "ganhou", 1.5f)]
     [InlineData(typeof(gokusasj), "ssj", 3f)]
-    public void RapidTaps_25Before7Seconds_PlayTheTrigger_ThenSucceed(Type script, string trigger, float delay)
+    public void RapidTaps_25Before7Seconds_PlayTheTrigger_ThenSucceed_AlsoOnAReplay(Type script, string trigger, float delay)
     {
         var button = TapButton(script);
+        var replay = TapButton(script, "Replay");
         Begin();
         for (var tap = 0; tap < 25; tap++) button.SendMessage("confereOrdem", 1);
         Assert.Contains("Animator Animacao: trigger " + trigger, Output);
         Run(delay - 0.1f);
         Assert.Equal("Puzzle", Shown);
         Run(0.2f);
+        Assert.Equal("Replay", Shown);
+        for (var tap = 0; tap < 25; tap++) replay.SendMessage("confereOrdem", 1);
+        Run(delay);
         Assert.Equal("Next", Shown);
         Assert.Equal(0, manager.failNumber);
     }
@@ -49,16 +53,22 @@ public class ActionPuzzleTests : QuizTest
     }
 
     [Fact]
-    public void Kryptonite_ATapSucceeds3SecondsLater_TheFailTimerRunsOutAt6()
+    public void Kryptonite_ATapSucceeds3SecondsLater_AlsoOnAReplay_WithoutATapTheFailTimerRunsOutAt6()
     {
-        var kryptonite = Question().AddComponent<Kriptosuperman>();
+        var kryptonite = Question("Kripto").AddComponent<Kriptosuperman>();
+        var replay = Question("Replay").AddComponent<Kriptosuperman>();
+        Question("Kripto3").AddComponent<Kriptosuperman>();
         Begin();
         Assert.Contains("Trying to Invoke method: Kriptosuperman.morreu couldn't be called.", Output);
         kryptonite.confereOrdem(1);
         Run(3f);
-        Assert.Equal("Next", Shown);
-        Assert.Equal(0, manager.failNumber);
+        Assert.Equal("Replay", Shown);
+        Run(0.1f);
+        replay.confereOrdem(1);
         Run(3f);
+        Assert.Equal("Kripto3", Shown);
+        Assert.Equal(0, manager.failNumber);
+        Run(6.1f);
         AssertFails(1);
     }
 
@@ -84,6 +94,7 @@ public class ActionPuzzleTests : QuizTest
         }
         Assert.True(highest >= 100);
         while (hit.mira.value > 50) Run(0.02f);
+        hit.atirar();
         hit.atirar();
         Assert.Contains("trigger acertou", Output);
         Run(1.1f);
@@ -134,6 +145,7 @@ public class ActionPuzzleTests : QuizTest
         foreach (var blade in blades) blade.GetComponent<InterativaLaminas>().tempoParaFail = 5;
         var zombies = Targets("Zumbis", 5, typeof(InterativaZombie));
         var spheres = Targets("Esferas", 7, typeof(InterativaEsferas));
+        var replay = Targets("Esferas2", 7, typeof(InterativaEsferas));
         var missed = Targets("Laminas2", 1, typeof(InterativaLaminas))[0];
         missed.GetComponent<InterativaLaminas>().tempoParaFail = 1;
         Begin();
@@ -151,6 +163,9 @@ public class ActionPuzzleTests : QuizTest
         Assert.False(spheres[0].activeSelf);
         Assert.Equal("Esferas", Shown);
         spheres[6].GetComponent<InterativaEsferas>().Contaedeleta();
+        Assert.Equal("Esferas2", Shown);
+        Run(0.1f);
+        foreach (var sphere in replay) sphere.GetComponent<InterativaEsferas>().Contaedeleta();
         Assert.Equal("Laminas2", Shown);
 
         Run(5f);
@@ -273,10 +288,10 @@ public class ActionPuzzleTests : QuizTest
     public void DodgeAndReach_EachTagOrNameFailsOrSucceeds_TimersSucceed()
     {
         GameObject Player(string puzzle, Type script) => Child(Child(Child(Question(puzzle), "Cena"), "Fundo"), "Jogador", script);
-        var gohan = Player("Gohan", typeof(gohanpoder));
+        Player("Gohan", typeof(gohanpoder));
         var ironMan = Player("IronMan", typeof(IronManSalva));
         var landetor = Player("Landetor", typeof(matalandetor));
-        var q40 = Player("Questao40", typeof(questao40));
+        Player("Questao40", typeof(questao40));
         var q50 = Player("Questao50", typeof(questao50));
         var sphereShip = Player("NaveEsfera", typeof(Naveesfera));
         var ship = Player("Nave", typeof(InterativaNave));
@@ -284,8 +299,6 @@ public class ActionPuzzleTests : QuizTest
         void Touch(GameObject player, string name, string tag = "Untagged") =>
             player.SendMessage("OnTriggerEnter2D", Collider<PolygonCollider2D>(name, tag));
         Begin();
-        Touch(gohan, "Nave1", "naves");
-        Assert.Contains("Analytics: Gohan Fail {Object hit: Nave1, Fail number: 1}", Output);
         Run(6f);
         Assert.Equal("IronMan", Shown);
 
@@ -294,7 +307,6 @@ public class ActionPuzzleTests : QuizTest
         Assert.Equal("Landetor", Shown);
         Touch(landetor, "energia");
         Assert.Equal("Questao40", Shown);
-        Touch(q40, "Nave", "naves");
         Run(5f);
         Assert.Equal("Questao50", Shown);
         Touch(q50, "Nave", "naves");
@@ -307,24 +319,28 @@ public class ActionPuzzleTests : QuizTest
         Touch(ship, "Esfera");
         Assert.Equal("PoderGohan", Shown);
         Touch(hit, "Raio", "poder");
-        AssertFails(7);
+        AssertFails(5);
         Run(20f);
-        AssertFails(7);
+        AssertFails(5);
     }
 
     [Fact]
-    public void DodgeAndReach_TimersFailWhenNothingWasReached()
+    public void DodgeAndReach_TimersFailWhenNothingWasReached_AndDontSucceedAfterAHit()
     {
         var question = Question();
         Child(question, "IronMan", typeof(IronManSalva));
         Child(question, "Landetor", typeof(matalandetor));
+        var hit = new[] { Child(question, "Questao40", typeof(questao40)), Child(Child(Child(question, "Cena"), "Fundo"), "Gohan", typeof(gohanpoder)) };
         Begin();
+        foreach (var player in hit) player.SendMessage("OnTriggerEnter2D", Collider<PolygonCollider2D>("Nave1", "naves"));
+        Assert.Contains("Analytics: Puzzle Fail {Object hit: Nave1, Fail number: 2}", Output);
         Run(11.4f);
-        Assert.Equal(0, manager.failNumber);
+        Assert.Equal("Puzzle", Shown);
+        Assert.Equal(2, manager.failNumber);
         Run(0.1f);
-        AssertFails(1);
+        AssertFails(3);
         Run(12.5f);
-        AssertFails(2);
+        AssertFails(4);
     }
 
     [Fact]

@@ -218,6 +218,8 @@ public class ButtonPuzzleTests : QuizTest
         clicks.confereOrdem(1);
         clicks.confereOrdem(3);
         AssertFails(1);
+        foreach (var order in new[] { 1, 2, 1 }) clicks.confereOrdem(order);
+        AssertFails(2);
         for (var order = 1; order <= 3; order++) clicks.confereOrdem(order);
         Assert.Equal("Next", Shown);
     }

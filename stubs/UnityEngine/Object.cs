@@ -166,6 +166,8 @@ namespace UnityEngine
                 PlayerLoop.invokes.Add((Time.time + time, this, method));
         }
 
+        public void CancelInvoke(string methodName) => PlayerLoop.invokes.RemoveAll(i => i.target == this && i.method.Name == methodName);
+
         public void StartCoroutine(System.Collections.IEnumerator routine) => PlayerLoop.Resume(this, routine);
     }
 
