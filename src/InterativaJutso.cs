@@ -26,7 +26,7 @@ public class InterativaJutso : MonoBehaviour
                     Analytics.CustomEvent(gameObject.name + " success", customData);
                     PlayerPrefs.SetInt(gameObject.name, 1);
                 }
-                StartCoroutine(MyMethod());
+                StartCoroutine(GoSuccessAfterWait());
             }
             else
             {
@@ -62,7 +62,7 @@ public class InterativaJutso : MonoBehaviour
         { }
     }
 
-    private IEnumerator MyMethod()
+    private IEnumerator GoSuccessAfterWait()
     {
         Debug.Log("Before Waiting 1 seconds");
         yield return new WaitForSeconds(1);

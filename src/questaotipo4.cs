@@ -16,12 +16,12 @@ public class questaotipo4 : MonoBehaviour{
         
         imagemEsconder.SetActive(false);
         imagemMostra.SetActive(true);
-        StartCoroutine(MyMethod());
+        StartCoroutine(GoSuccessAfterWait());
 
         
     }
     
-    IEnumerator MyMethod(){
+    IEnumerator GoSuccessAfterWait(){
         yield return new WaitForSeconds(2);
         GameQuizManager.instance.GoSuccess();
 
